@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace Multicolor2Char {
+    static class Program {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main() {
+            // Visual styles must be enabled before the first form is created.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
