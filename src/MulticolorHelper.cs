@@ -207,23 +207,23 @@ namespace Multicolor2Char
                     {
                     byte b = 0;
 
-                    // Pixel 0 goes to bits 4-5, pixel 1 to bits 6-7, pixel 2 to bits 0-1 and pixel
-                    // 3 to bits 2-3. Pixels 1, 2, 3, 0 give 0x10 | 0x80 | 0x03 = 0x93. Values must
+                    // Pixel 0 goes to bits 6-7, pixel 1 to bits 4-5, pixel 2 to bits 2-3 and pixel
+                    // 3 to bits 0-1. Pixels 1, 2, 3, 0 give 0x40 | 0x20 | 0x0C = 0x6C. Values must
                     // be 0 to 3.
                     byte current = (byte)tile[(y * 4) + 3];
-                    byte toPack = (byte)(current << 2);
+                    byte toPack = current;
                     b |= toPack;
 
                     current = (byte)tile[(y * 4) + 2];
-                    toPack = current;
+                    toPack = (byte)(current << 2);
                     b |= toPack;
 
                     current = (byte)tile[(y * 4) + 1];
-                    toPack = (byte)(current << 6);
+                    toPack = (byte)(current << 4);
                     b |= toPack;
 
                     current = (byte)tile[(y * 4) + 0];
-                    toPack = (byte)(current << 4);
+                    toPack = (byte)(current << 6);
                     b |= toPack;
 
                     charset[index] = b;

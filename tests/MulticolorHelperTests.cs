@@ -37,6 +37,37 @@ namespace Multicolor2Char.Tests {
             Assert.Equal(new object[] { 0, 1, 2, 3, 1, 2, 3, 1 }, helper.TileMap.ToArray());
         }
 
+        [Fact]
+        public void GetCharsetDecodesToEachPixelsColorIndexBeforeAndAfterAReorder() {
+            Func<int, int, int> index = (x, y) => (x * 3 + y + x * y) % 4;
+            MulticolorHelper helper = new MulticolorHelper();
+            helper.LoadImage(WritePicture(8, 16, index));
+            helper.CreateTiles();
+            AssertDecodes(helper, index, 8, 16);
+
+            // As btnSaveCharset_Click applies a reorder: the list rebuilt in the new order, then
+            // the tiles.
+            object[] reordered = { helper.ColorList[2], helper.ColorList[0], helper.ColorList[3], helper.ColorList[1] };
+            helper.ColorList.Clear();
+            helper.ColorList.AddRange(reordered);
+            helper.CreateTiles();
+            AssertDecodes(helper, index, 8, 16);
+        }
+
+        /// <summary>
+        /// Decodes each pixel as the VIC-II reads a multicolour character, pixel 0 from bits 7-6,
+        /// and compares it with the pixel's colour index in the list.
+        /// </summary>
+        static void AssertDecodes(MulticolorHelper helper, Func<int, int, int> index, int width, int height) {
+            byte[] charset = helper.GetCharset();
+            for (int y = 0; y < height; y++)
+                for (int x = 0; x < width; x++) {
+                    int tile = (int)helper.TileMap[(y / 8) * (width / 4) + x / 4];
+                    int bits = (charset[tile * 8 + y % 8] >> (6 - 2 * (x % 4))) & 3;
+                    Assert.Equal(helper.ColorList.IndexOf(Colors[index(x, y)]), bits);
+                }
+        }
+
         [Theory]
         [InlineData(0, 0, 1, "Bitmap file is unknown or empty!\n")]
         [InlineData(6, 12, 5, "Bitmap width has to be a multiple of 4!\n")]
