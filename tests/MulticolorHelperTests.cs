@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Multicolor2Char.Tests {
     public class MulticolorHelperTests {
-        static readonly Color[] Colors = {
+        internal static readonly Color[] Colors = {
             Color.FromArgb(0, 0, 0), Color.FromArgb(255, 255, 255), Color.FromArgb(200, 40, 40),
             Color.FromArgb(40, 40, 200), Color.FromArgb(40, 200, 40)
         };
