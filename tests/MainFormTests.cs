@@ -1,7 +1,7 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -17,7 +17,8 @@ namespace Multicolor2Char.Tests {
         }
 
         /// <summary>
-        /// Shows the form and clicks [Load] for the picture at path; a timer closes the message box that it shows.
+        /// Shows the form and clicks [Load] for the picture at path; a timer closes the message box
+        /// that it shows.
         /// </summary>
         static void Load(MainForm form, string path) {
             form.Show();
