@@ -43,7 +43,7 @@ namespace Multicolor2Char.Tests {
             MulticolorHelper helper = new MulticolorHelper();
             helper.LoadImage(WritePicture(8, 16, index));
             helper.CreateTiles();
-            AssertDecodes(helper, index, 8, 16);
+            AssertDecodes(helper, index);
 
             // As btnSaveCharset_Click applies a reorder: the list rebuilt in the new order, then
             // the tiles.
@@ -51,18 +51,18 @@ namespace Multicolor2Char.Tests {
             helper.ColorList.Clear();
             helper.ColorList.AddRange(reordered);
             helper.CreateTiles();
-            AssertDecodes(helper, index, 8, 16);
+            AssertDecodes(helper, index);
         }
 
         /// <summary>
         /// Decodes each pixel as the VIC-II reads a multicolour character, pixel 0 from bits 7-6,
         /// and compares it with the pixel's colour index in the list.
         /// </summary>
-        static void AssertDecodes(MulticolorHelper helper, Func<int, int, int> index, int width, int height) {
+        static void AssertDecodes(MulticolorHelper helper, Func<int, int, int> index) {
             byte[] charset = helper.GetCharset();
-            for (int y = 0; y < height; y++)
-                for (int x = 0; x < width; x++) {
-                    int tile = (int)helper.TileMap[(y / 8) * (width / 4) + x / 4];
+            for (int y = 0; y < helper.Bitmap.Height; y++)
+                for (int x = 0; x < helper.Bitmap.Width; x++) {
+                    int tile = (int)helper.TileMap[(y / 8) * (helper.Bitmap.Width / 4) + x / 4];
                     int bits = (charset[tile * 8 + y % 8] >> (6 - 2 * (x % 4))) & 3;
                     Assert.Equal(helper.ColorList.IndexOf(Colors[index(x, y)]), bits);
                 }
