@@ -220,8 +220,8 @@ namespace Multicolor2Char {
             // Layout: viewer program, five color bytes, tile map, charset. The buffer is fixed at
             // 8193 bytes, and any bytes not filled stay zero and are still saved.
             byte[] result = new byte[8193];
-            // This is a relative path, so it is resolved against the process's current directory.
-            byte[] viewerbin = FileHelper.ReadFile("viewer.prg");
+            // Read from the program's own folder: the file dialogs may change the current directory.
+            byte[] viewerbin = FileHelper.ReadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "viewer.prg"));
             int pos = 0;
             
             //Viewer

@@ -85,7 +85,11 @@ namespace Multicolor2Char.Tests {
                 Field<ComboBox>(form, "cboD023").SelectedIndex = 7;
                 Field<ComboBox>(form, "cboBorder").SelectedIndex = 11;
                 Field<ComboBox>(form, "cboD8xx").SelectedIndex = 2;
+                // A file dialog may leave the current directory elsewhere.
+                string directory = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = Path.GetTempPath();
                 byte[] result = (byte[])Call(form, "getViewer");
+                Environment.CurrentDirectory = directory;
 
                 Assert.Equal(8193, result.Length);
                 Assert.Equal(viewer, result.Take(viewer.Length));
