@@ -130,10 +130,10 @@ namespace Multicolor2Char
                     // if not found create new tile in hashlist, and array
                     // use tileindex to create the tilemap
 
-                    int hash = GetTileHashCode(tile);
+                    long hash = GetTileHashCode(tile);
 
-                    // Cells are matched by hash value alone, so two cells with equal hashes share
-                    // one character.
+                    // Cells are matched by hash value alone. The hash holds every pixel's two bits,
+                    // so only equal cells share one character.
                     if (!tileList.ContainsKey(hash))
                         {
                         tileList.Add(hash, tileArray.Count);
@@ -149,9 +149,9 @@ namespace Multicolor2Char
             return tileList.Count;
             }
 
-        public int GetTileHashCode(int[] tile)
+        public long GetTileHashCode(int[] tile)
             {
-            int hash = 0;
+            long hash = 0;
             
             byte fromTile;
             
@@ -159,9 +159,9 @@ namespace Multicolor2Char
                 {
                 fromTile = (byte)current;
                 
-                // Overflow wraps silently. For a tile starting 1, 2 the hash goes 1, then 31 ^ 2 =
-                // 29.
-                hash = (hash * 31) ^ fromTile;
+                // 32 pixels of 2 bits fill the 64 bits. For a tile starting 1, 2 the hash goes 1,
+                // then 4 | 2 = 6.
+                hash = (hash << 2) | fromTile;
                 }
 
             return hash;
