@@ -38,6 +38,8 @@ namespace Multicolor2Char {
             // An empty string means the load succeeded. Any other text is shown as the error.
             string message = multicolorHelper.LoadImage(this.txtFilename.Text);
             if (message.Length > 0) {
+                // The last picture's tiles no longer match the loaded bitmap, so nothing is saved.
+                UnDisableControls(false);
                 MessageBox.Show(message);
             } else {
                 // Pads the list with YellowGreen up to four entries. The save handlers read
@@ -90,6 +92,7 @@ namespace Multicolor2Char {
             this.btnSaveCharset.Enabled = state;
             this.btnSaveTilemap.Enabled = state;
             this.listView1.Enabled = state;
+            this.btnViewer.Enabled = state;
         }
 
         private void btnSelectFile_Click(object sender, EventArgs e) {

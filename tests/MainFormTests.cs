@@ -69,6 +69,20 @@ namespace Multicolor2Char.Tests {
         }
 
         [Fact]
+        public void TooManyTilesOrALoadFaultDisablesEverySave() {
+            using (MainForm form = new MainForm()) {
+                Button[] saves = { Field<Button>(form, "btnSaveTilemap"), Field<Button>(form, "btnSaveCharset"), Field<Button>(form, "btnViewer") };
+                // Each of the 1000 cells holds its own number in its first five rows.
+                Load(form, MulticolorHelperTests.WritePicture(160, 200, (x, y) => (x / 4 + y / 8 * 40) >> (y % 8 * 2) & 3));
+                Assert.All(saves, save => Assert.False(save.Enabled));
+                Load(form, MulticolorHelperTests.WritePicture(160, 200, (x, y) => x % 4));
+                Assert.All(saves, save => Assert.True(save.Enabled));
+                Load(form, Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png"));
+                Assert.All(saves, save => Assert.False(save.Enabled));
+            }
+        }
+
+        [Fact]
         public void SaveViewerAppendsTheColorsTileMapAndCharsetToViewerPrg() {
             string path = MulticolorHelperTests.WritePicture(160, 200, (x, y) => (x / 4 + y + x * y) % 4);
             MulticolorHelper expected = new MulticolorHelper();
