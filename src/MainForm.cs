@@ -286,7 +286,9 @@ namespace Multicolor2Char {
             e.DrawBackground();
             Color c = MulticolorHelper.getColorValue(e.Index);
 
-            e.Graphics.FillRectangle(new SolidBrush(c), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(c)) {
+                e.Graphics.FillRectangle(brush, e.Bounds);
+            }
         }
 
         private void btnViewer_Click_1(object sender, EventArgs e) {
