@@ -153,15 +153,11 @@ namespace Multicolor2Char
             {
             long hash = 0;
             
-            byte fromTile;
-            
             foreach (int current in tile)
                 {
-                fromTile = (byte)current;
-                
                 // 32 pixels of 2 bits fill the 64 bits. For a tile starting 1, 2 the hash goes 1,
                 // then 4 | 2 = 6.
-                hash = (hash << 2) | fromTile;
+                hash = (hash << 2) | (byte)current;
                 }
 
             return hash;
@@ -210,21 +206,10 @@ namespace Multicolor2Char
                     // Pixel 0 goes to bits 6-7, pixel 1 to bits 4-5, pixel 2 to bits 2-3 and pixel
                     // 3 to bits 0-1. Pixels 1, 2, 3, 0 give 0x40 | 0x20 | 0x0C = 0x6C. Values must
                     // be 0 to 3.
-                    byte current = (byte)tile[(y * 4) + 3];
-                    byte toPack = current;
-                    b |= toPack;
-
-                    current = (byte)tile[(y * 4) + 2];
-                    toPack = (byte)(current << 2);
-                    b |= toPack;
-
-                    current = (byte)tile[(y * 4) + 1];
-                    toPack = (byte)(current << 4);
-                    b |= toPack;
-
-                    current = (byte)tile[(y * 4) + 0];
-                    toPack = (byte)(current << 6);
-                    b |= toPack;
+                    b |= (byte)tile[(y * 4) + 3];
+                    b |= (byte)(tile[(y * 4) + 2] << 2);
+                    b |= (byte)(tile[(y * 4) + 1] << 4);
+                    b |= (byte)(tile[(y * 4) + 0] << 6);
 
                     charset[index] = b;
                     index++;
