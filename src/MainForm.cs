@@ -177,13 +177,13 @@ namespace Multicolor2Char {
                 if (start == lv.Items.Count - 1) return;
 
                 // Swap the elements at the selected index and the index below.
-                Color FCol = lv.Items[start + 1].BackColor;
+                temp = lv.Items[start + 1].BackColor;
                 lv.Items[start + 1].BackColor = lv.Items[start].BackColor;
-                lv.Items[start].BackColor = FCol;
+                lv.Items[start].BackColor = temp;
 
-                FCol = lv.Items[start + 1].ForeColor;
+                temp = lv.Items[start + 1].ForeColor;
                 lv.Items[start + 1].ForeColor = lv.Items[start].ForeColor;
-                lv.Items[start].ForeColor = FCol;
+                lv.Items[start].ForeColor = temp;
 
 
                 for (ColCount = 0; ColCount < lv.Items[start].SubItems.Count; ColCount++) {
