@@ -238,7 +238,7 @@ namespace Multicolor2Char {
             this.btnViewer.TabIndex = 18;
             this.btnViewer.Text = "Save Viewer";
             this.btnViewer.UseVisualStyleBackColor = true;
-            this.btnViewer.Click += new System.EventHandler(this.btnViewer_Click_1);
+            this.btnViewer.Click += new System.EventHandler(this.btnViewer_Click);
             // 
             // cboD021
             // 

@@ -291,7 +291,7 @@ namespace Multicolor2Char {
             }
         }
 
-        private void btnViewer_Click_1(object sender, EventArgs e) {
+        private void btnViewer_Click(object sender, EventArgs e) {
             string filename = string.Empty;
             this.saveFileDialog1.Title = "Save Viewer";
             this.saveFileDialog1.FileName = "viewer.prg";
